@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class cloudMove : MonoBehaviour {
+
+	public float speed;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		Vector3 Zzz = transform.position;
+
+		// speed is added once per frame, not per second. Past x 12 the cloud wraps to -12.
+		Zzz.x +=speed;
+		if (Zzz.x > 12f) {
+			Zzz.x = -12f;
+		}
+		transform.position = Zzz;
+	
+	}
+}
