@@ -525,7 +525,9 @@ void resetGame()
 		}
 		public void startGame ()
 		{
-			//Để trống b bởi câu lệnh if ở trên :D
+			menuCanvas.enabled = false;
+			gameCanvas.enabled = true;
+			gameState = GameStates.game;
 		}
 		//Trở lại menu chính
 		public void showMenu ()

@@ -1,5 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;public class CountTime : MonoBehaviour {
+using UnityEngine.UI;public class GameTime : MonoBehaviour {
 	public int Seconds = 5;
 	public Text TimeR;
 	public GameObject Text2;
