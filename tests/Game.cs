@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -37,25 +38,41 @@ static class Game
 
 	public static bool Logged(string line) => Engine.Log.Contains(line);
 
-	/// <summary>Flies a body with that tag into the object's box; the stand-in's physics raises the trigger.</summary>
-	public static GameObject Hit(Component target, string tag)
+	/// <summary>Flies a body for each tag into the object's box; the stand-in's physics raises the triggers.</summary>
+	public static void Hit(Component target, params string[] tags)
 	{
 		Vector3 at = target.transform.position;
-		GameObject flyer = Scenes.Box(Scenes.Obj(tag, null, at.x - 1.5f, at.y, at.z), 0.2f, 0.2f, 0.2f);
-		flyer.tag = tag;
-		Rigidbody body = flyer.AddComponent<Rigidbody>();
-		body.useGravity = false;
-		body.velocity = new Vector3(15, 0, 0);
+		foreach (string tag in tags)
+		{
+			GameObject flyer = Scenes.Box(Scenes.Obj(tag, null, at.x - 1.5f, at.y, at.z), 0.2f, 0.2f, 0.2f);
+			flyer.tag = tag;
+			Rigidbody body = flyer.AddComponent<Rigidbody>();
+			body.useGravity = false;
+			body.velocity = new Vector3(15, 0, 0);
+		}
 		Run(0.1f);
-		return flyer;
 	}
 
+	public static Component Add(GameObject go, string script) =>
+		(Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(Bird3).Assembly.GetType(script)).Invoke(go, null);
+
 	/// <summary>A script placed with the example's helper on an object with a box, started.</summary>
-	public static T Zone<T>(string shown = "", object wire = null) where T : MonoBehaviour, new()
+	public static MonoBehaviour Zone(string script, string shown = "")
 	{
-		T script = Scenes.Put<T>(wire: wire, shown: shown);
-		Scenes.Box(script.gameObject);
+		MethodInfo put = typeof(Scenes).GetMethod("Put").MakeGenericMethod(typeof(Bird3).Assembly.GetType(script));
+		MonoBehaviour zone = (MonoBehaviour)put.Invoke(null, new object[] { null, null, null, shown });
+		Scenes.Box(zone.gameObject);
 		Run(0);
-		return script;
+		return zone;
 	}
+
+	/// <summary>The object in a script's GameObject or Transform field.</summary>
+	public static GameObject F(object script, string field)
+	{
+		object value = script.GetType().GetField(field).GetValue(script);
+		return value as GameObject ?? ((Component)value).gameObject;
+	}
+
+	/// <summary>Calls a script's public method by name, as its button does.</summary>
+	public static void Press(object script, string method) => script.GetType().GetMethod(method).Invoke(script, null);
 }

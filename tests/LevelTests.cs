@@ -22,8 +22,7 @@ public class LevelTests
 		Load(null);
 		for (int i = 1; i <= 19; i++)
 		{
-			GameObject zone = Scenes.Box(Scenes.Obj("zone", null, 3 * i, 0));
-			typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(PlayerPref1).Assembly.GetType("PlayerPref" + i)).Invoke(zone, null);
+			Add(Scenes.Box(Scenes.Obj("zone", null, 3 * i, 0)), "PlayerPref" + i);
 		}
 		Run(0);
 		Hit(Named("zone").transform, "Untagged");
