@@ -34,14 +34,12 @@ public class LevelTests
 			Assert.Equal(1, PlayerPrefs.GetInt("Lock" + i));
 
 		Load(null);
-		PlayerPrefs.SetInt("Lock3", 1);
-		PlayerPrefs.SetInt("Lock5", 2);
+		for (int i = 2; i <= 20; i++)
+			PlayerPrefs.SetInt("Lock" + i, i % 2 + 1);
 		Engine.Load("Environment1");
 		Run(0.1f);
-		LevelsLockCode locks = Get<LevelsLockCode>();
-		Assert.False(locks.Lock3.activeSelf);
-		Assert.True(locks.Lock2.activeSelf);
-		Assert.True(locks.Lock5.activeSelf);
+		for (int i = 2; i <= 20; i++)
+			Assert.Equal(i % 2 == 1, F(Get<LevelsLockCode>(), "Lock" + i).activeSelf);
 	}
 
 	[Fact]
@@ -71,6 +69,7 @@ public class LevelTests
 		Assert.Equal("Dead", other.GetComponent<Animation>().played);
 		Assert.False(other.GetComponent<BirdMove2>().enabled);
 		Run(1);
+		Assert.False(ADDMinusCode.Add || ADDMinusCode.Minus);
 		Assert.Equal(28, PlayerPrefs.GetInt("PUR"));
 		Assert.False(sign.MinusSign.activeSelf);
 
@@ -238,7 +237,9 @@ public class LevelTests
 		Assert.False(F(win, "WellPlayed").activeSelf);
 		Run(0.2f);
 		Assert.True(F(win, "WellPlayed").activeSelf && F(win, "DummyDuck").activeSelf);
-		Run(ads - wellPlayed);
+		Run(ads - wellPlayed - 0.2f);
+		Assert.True(F(win, "Monkey").activeSelf);
+		Run(0.2f);
 		Assert.False(F(win, "Monkey").activeSelf || F(win, "BPBlur").activeSelf);
 		Assert.True(Logged("AdMob: banner defaultBanner shown") && Logged("AdMob: native banner LC1 shown") && Logged("AdMob: interstitial shown"));
 		Assert.True(F(win, "RateUs").activeSelf);
@@ -251,15 +252,19 @@ public class LevelTests
 		ButtonsCode buttons = Get<ButtonsCode>();
 		GameTime.timestop = true;
 		AppLovin.PreloadInterstitial();
+		int[] bows = Enumerable.Range(1, 20).ToArray();
+		foreach (int n in bows)
+			F(buttons, "Bow" + n).SetActive(true);
 		buttons.pause();
-		Assert.False(buttons.MainCamera.activeSelf || buttons.Levels.activeSelf || buttons.Bow1.activeSelf || buttons.Bow20.activeSelf || GameTime.timestop);
+		Assert.False(buttons.MainCamera.activeSelf || buttons.Levels.activeSelf || bows.Any(n => F(buttons, "Bow" + n).activeSelf) || GameTime.timestop);
 		Assert.True(Logged("AdMob: native banner PAUSE shown") && Logged("AppLovin: interstitial shown") && buttons.PausePannel.activeSelf);
-		buttons.Bow1Position.localEulerAngles = new Vector3(0, 0, 30);
+		foreach (int n in bows)
+			F(buttons, "Bow" + n + "Position").transform.localEulerAngles = new Vector3(0, 0, 30);
 		buttons.Resume();
 		Assert.True(buttons.MainCamera.activeSelf && GameTime.timestop && Logged("AdMob: native banner PAUSE removed"));
 		Run(0.5f);
-		Assert.True(buttons.Levels.activeSelf && buttons.Bow1.activeSelf && buttons.Bow20.activeSelf);
-		Assert.Equal(0, buttons.Bow1Position.localEulerAngles.z);
+		Assert.True(buttons.Levels.activeSelf && bows.All(n => F(buttons, "Bow" + n).activeSelf));
+		Assert.All(bows, n => Assert.Equal(0, F(buttons, "Bow" + n + "Position").transform.localEulerAngles.z));
 		Assert.False(buttons.PausePannel.activeSelf);
 		buttons.Later();
 		Assert.False(PlayerPrefs.HasKey("RS"));
@@ -318,8 +323,9 @@ public class LevelTests
 		Assert.True(Logged("AdMob: native banner QuitS shown") && quit.Quit.activeSelf);
 		Assert.False(quit.Cameras.activeSelf || quit.Levels.activeSelf);
 		Assert.Equal(0, AudioListener.volume);
+		Time.timeScale = 0;
 		quit.No();
-		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal(1, AudioListener.volume * Time.timeScale);
 		Assert.True(quit.Levels.activeSelf && quit.Cameras.activeSelf && Logged("AdMob: native banner QuitS removed"));
 		Assert.False(quit.Quit.activeSelf);
 		Run(0, KeyCode.Escape);
