@@ -69,6 +69,7 @@ public class LevelTests
 		Assert.Equal("Dead", other.GetComponent<Animation>().played);
 		Assert.False(other.GetComponent<BirdMove2>().enabled);
 		Run(1);
+		Assert.True(other.transform.position.y < -2);
 		Assert.False(ADDMinusCode.Add || ADDMinusCode.Minus);
 		Assert.Equal(28, PlayerPrefs.GetInt("PUR"));
 		Assert.False(sign.MinusSign.activeSelf);
@@ -87,6 +88,8 @@ public class LevelTests
 		Hit(five, "Player");
 		Assert.True(start.p2.activeSelf && start.Blood.activeSelf && five.Blood.activeSelf && ADDMinusCode.Add && ADDMinusCode.Minus);
 		Assert.True(start.DeathVoice.GetComponent<AudioSource>().enabled);
+		Assert.False(start.GetComponent<Rigidbody>().isKinematic || five.GetComponent<Rigidbody>().isKinematic);
+		Assert.False(start.GetComponent<BirdMove3>().enabled || five.GetComponent<BirdMove2>().enabled);
 		Assert.True(Logged("Trying to Invoke method: Bird3Start.t1 couldn't be called."));
 		Run(1);
 		Assert.Equal(8, PlayerPrefs.GetInt("PUR"));
