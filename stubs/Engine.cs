@@ -396,7 +396,7 @@ namespace UnityEngine
 			value?.children.Add(this);
 		}
 
-		Vector3 lossyScale => parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale);
+		internal Vector3 lossyScale => parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale);
 
 		public Vector3 position
 		{

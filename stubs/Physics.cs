@@ -30,10 +30,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				Vector3 s = transform.localScale;
-				for (Transform p = transform.parent; p != null; p = p.parent)
-					s = Vector3.Scale(s, p.localScale);
-				Vector3 half = Vector3.Scale(size, s) * 0.5f, c = transform.position + center;
+				Vector3 half = Vector3.Scale(size, transform.lossyScale) * 0.5f, c = transform.position + center;
 				return (c - half, c + half);
 			}
 		}
