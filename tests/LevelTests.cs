@@ -178,7 +178,7 @@ public class LevelTests
 	}
 
 	[Theory]
-	[InlineData("RealBirdP1 RealBirdP2 RealBirdP3 RealBirdP3 Level4P1 Level4P2", "Mallard")]
+	[InlineData("RealBirdP1 RealBirdP2 RealBirdP3 Level4P1 Level4P2", "Mallard")]
 	[InlineData("RealBird2P1 RealBird2P2 RealBird2P3 Level5Point1 Level5Point2", "Bellied")]
 	[InlineData("RealBird3P1 RealBird3P2 RealBird3P3 RealBirdL6P2", "Domestic")]
 	public void Job16_PointTriggersMovePoint3OnTheirTag(string scripts, string tag)
