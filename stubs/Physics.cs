@@ -56,7 +56,7 @@ namespace UnityEngine
 	{
 		static readonly Vector3 gravity = new Vector3(0, -9.81f, 0);
 
-		static IEnumerable<BoxCollider> Boxes => Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).Where(b => !b.Dead).ToList();
+		static List<BoxCollider> Boxes => Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).Where(b => !b.Dead).ToList();
 
 		/// <summary>Moves the bodies, then sends OnTriggerEnter to both objects of each pair of boxes that begins to overlap.</summary>
 		internal static void Step(float dt)
@@ -68,7 +68,7 @@ namespace UnityEngine
 						body.velocity += gravity * dt;
 					body.transform.position += body.velocity * dt;
 				}
-			List<BoxCollider> boxes = Boxes.ToList();
+			List<BoxCollider> boxes = Boxes;
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < boxes.Count; i++)
 				for (int j = i + 1; j < boxes.Count; j++)
