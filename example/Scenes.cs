@@ -136,7 +136,7 @@ public static class Scenes
 		GameObject cam = Camera();
 		HelpPannel help = Put<HelpPannel>(wire: new { Camera = cam }, shown: "WhitePannel1 Text1 Pannel");
 		help.Text1.AddComponent<Text>().text = "Pull the string back and let go.";
-		help.Text1.AddComponent<TextArray>();
+		help.Text1.AddComponent<TextArray>().letterPause = 0.02f;
 		Bird(Obj("Mallard", help.Birds), "Mallard", 4, 0).AddComponent<BirdMoveHelp>();
 		Box(Put<TriggerHelpLevelComplete>(shown: "Level Open").gameObject).transform.position = new Vector3(-4, 0, 0);
 		Put<SkipHelp>(help.Finish);

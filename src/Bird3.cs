@@ -14,12 +14,12 @@ public GameObject p2;
 	}
 	
     /// <summary>
-    /// Runs when a Player-tagged collider enters: swaps p1 for p2, shows blood, starts the bow
+    /// Runs when a Player-tagged collider first enters: swaps p1 for p2, shows blood, starts the bow
     /// animation and awards 10 points one second later.
     /// </summary>
     void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.tag == "Player")
+        if (col.gameObject.tag == "Player" && !Blood.activeSelf)
         {
             p1.SetActive(false);
             p2.SetActive(true);
@@ -33,8 +33,8 @@ public GameObject p2;
             GetComponent<AudioSource>().enabled = false;
             DeathVoice.GetComponent<AudioSource>().enabled = true;
 			ADDMinusCode.Add = true;
-			// t1 hides the bow after 3 seconds and t2 adds points after 1 second, so two quick
-			// hits each add their own 10.
+			// t1 hides the bow after 3 seconds and t2 adds points after 1 second. Blood stays
+			// shown, so a dead bird scores no more.
 			Invoke ("t1", 3f);
             Invoke("t2", 1f);
 

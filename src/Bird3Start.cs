@@ -17,7 +17,7 @@ public GameObject p2;
     /// </summary>
     void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.tag == "Player")
+        if (col.gameObject.tag == "Player" && !Blood.activeSelf)
         {
             p1.SetActive(false);
             p2.SetActive(true);

@@ -16,7 +16,7 @@ public GameObject Blood;
     /// </summary>
     void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.tag == "Player")
+        if (col.gameObject.tag == "Player" && !Blood.activeSelf)
         {
             Blood.SetActive(true);
             GetComponent<Animation>().Play("Dead");

@@ -160,9 +160,9 @@ public class Level1TriggerEnterStay : MonoBehaviour
 
 
             }
-            // Here level-complete is shown only on the "RS" equal to 1 branch.
-            LevelComplete.SetActive(true);
         }
+        // Level-complete is shown on both branches, after the ad attempt.
+        LevelComplete.SetActive(true);
 
     }
 

@@ -30,9 +30,13 @@ public class RisingText : MonoBehaviour	//Phần para đếm += để hiện c�
 	{
 		alpha = 1;
 		cam = GameObject.Find("Main Camera").GetComponent<Camera>();
-		crds_delta = new Vector3(0f, 1f, 0f);
-		// At 0.5 per second the default fade lasts 2 seconds.
-		life_loss = 0.5f;
+		// A spawner calls setup before Start runs; its duration and rise speed stand.
+		if (life_loss == 0)
+		{
+			crds_delta = new Vector3(0f, 1f, 0f);
+			// At 0.5 per second the default fade lasts 2 seconds.
+			life_loss = 0.5f;
+		}
 	}
 
 	void Update()

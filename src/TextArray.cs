@@ -12,8 +12,6 @@ public class TextArray : MonoBehaviour {
 	
 	void Start () {
 		Invoke("t1", 0.1f);
-		// Overrides any inspector value for letterPause before typing begins 0.1 seconds later.
-		letterPause = -1f;
 	}
 	private void t1()
 	{

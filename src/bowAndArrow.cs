@@ -272,8 +272,8 @@ void resetGame()
 			stringPullSoundPlayed = false;
 			stringReleaseSoundPlayed = false;
 			arrowSwooshSoundPlayed = false;
-				//Khi mũi tên còn trên 1 mũi thì lặp lại đoạn mã sau (hiển nhiên vẫn còn count nửa :3 )
-		if (arrows > 1)
+				//Khi mũi tên còn ít nhất 1 mũi thì lặp lại đoạn mã sau (hiển nhiên vẫn còn count nửa :3 )
+		if (arrows > 0)
 		{
 			//Nếu có target trúng thì tạo target ở chỗ khác (randoom nó bắn) (- Xtra - Bước 13a)
 			if (hitTarget)

@@ -61,6 +61,9 @@ public class BowTests
 		bow.arrows = 1;
 		Shoot(50, 100);
 		Run(5);
+		Assert.Equal("0", bow.arrowText.text);
+		Shoot(50, 100);
+		Run(5);
 		Assert.Equal(bowAndArrow.GameStates.over, bow.gameState);
 		Assert.True(bow.gameOverCanvas.enabled);
 		Assert.Equal("You shot all the arrows and scored 30 points.", bow.endscoreText.text);
@@ -111,7 +114,7 @@ public class BowTests
 		Assert.Equal("19", bow.arrowText.text);
 
 		PlayerPrefs.SetInt("Score", 20);
-		bow.arrows = 1;
+		bow.arrows = 0;
 		Shoot(50, 240);
 		Run(4);
 		bow.checkHighScore();

@@ -245,7 +245,7 @@ public class LevelTests
 		Run(0.2f);
 		Assert.False(F(win, "Monkey").activeSelf || F(win, "BPBlur").activeSelf);
 		Assert.True(Logged("AdMob: banner defaultBanner shown") && Logged("AdMob: native banner LC1 shown") && Logged("AdMob: interstitial shown"));
-		Assert.True(F(win, "RateUs").activeSelf);
+		Assert.True(F(win, "RateUs").activeSelf && F(win, "LevelComplete").activeSelf);
 	}
 
 	[Fact]
@@ -367,8 +367,10 @@ public class LevelTests
 		Run(0.2f);
 		Assert.True(text.text.Length > 0 && text.text.Length < line.Length && line.StartsWith(text.text));
 		Run(1.3f);
+		Assert.NotEqual(line, text.text);
+		Run(0.3f);
 		Assert.Equal(line, text.text);
-		Run(0.6f);
+		Run(0.3f);
 		Assert.False(help.WhitePannel1.activeSelf || help.Text1.activeSelf);
 		Assert.True(help.WhitePannel2.activeSelf && help.Text2.activeSelf);
 		Run(3);

@@ -129,7 +129,7 @@ public class RuleTests
 			Hit(win, tag);
 			Run(8);
 			Assert.True(F(win, "RateUs").activeSelf);
-			Assert.Equal(!skipping.Contains(script), F(win, "LevelComplete").activeSelf);
+			Assert.True(F(win, "LevelComplete").activeSelf);
 
 			Load(null);
 			PlayerPrefs.SetInt("RS", 1);
@@ -186,7 +186,7 @@ public class RuleTests
 		bowAndArrow bow = Get<bowAndArrow>();
 		bow.target.transform.position = new Vector3(-4, 1.2f, 0);
 		PlayerPrefs.SetInt("Score", 20);
-		bow.arrows = 1;
+		bow.arrows = 0;
 		Run(0.05f, held: true, x: 50, y: 240);
 		Run(0.3f, x: 50, y: 240);
 		Assert.Equal(10, bow.score);
