@@ -143,7 +143,7 @@ void resetGame()
 			createArrow (true);
 
 			/*
-			 * Nó sẽ tạo điểm bắt đầu từ đây bởi vì là tạo cung nên phải xác định điểm bắt đầu và kết thúc    (- Xtra - Bước 3) Đi đến kích thước của cái hộp
+			 * Nó sẽ tạo điểm bắt đầu từ đây bởi vì là tạo cung nên phải xác định điểm bắt đầu và kết thúc. Đi đến kích thước của cái hộp
 			 */
 			//Allocate points to our string's LineRenderer
 			bowStringLinerenderer = bowString.AddComponent< LineRenderer > ( );
@@ -153,7 +153,7 @@ void resetGame()
 			bowStringLinerenderer.SetWidth (0.05f, 0.05f); //Độ dày 
 			// Local space keeps the string attached to the bow as it rotates.
 			bowStringLinerenderer.useWorldSpace = false;
-			//Chọn vật liệu và tạo nó trong ví trí của 2 điểm bên trên (- Xtra 6)
+			//Chọn vật liệu và tạo nó trong ví trí của 2 điểm bên trên
 			bowStringLinerenderer.material = Resources.Load("Materials/bowStringMaterial") as Material;
 			bowStringPosition = new List<Vector3> ();
 			//Gán điểm bắt đầu
@@ -266,7 +266,7 @@ void resetGame()
 		public void createArrow (bool hitTarget)
 		{
 
-		//Kích hoạt camMovement (-Xtra - Bước 12)
+		//Kích hoạt camMovement
 		Camera.main.GetComponent<camMovement> ().resetCamera ();
 
 			stringPullSoundPlayed = false;
@@ -275,7 +275,7 @@ void resetGame()
 				//Khi mũi tên còn ít nhất 1 mũi thì lặp lại đoạn mã sau (hiển nhiên vẫn còn count nửa :3 )
 		if (arrows > 0)
 		{
-			//Nếu có target trúng thì tạo target ở chỗ khác (randoom nó bắn) (- Xtra - Bước 13a)
+			//Nếu có target trúng thì tạo target ở chỗ khác (randoom nó bắn)
 			if (hitTarget)
 			{
 				// The new target position is x in [-1, 8] and y in [-3, 3]. Its z is kept.
@@ -299,7 +299,7 @@ void resetGame()
 			// Parenting to the bow makes the arrow turn with the aim. shootArrow moves it under
 			// gameManager so it flies on its own.
 			arrow.transform.parent = transform;//Để con trống , gán dựa trên script chứa nó
-			//Khởi tạo cho mũi tên xoay dựa trên trục quay (- Xtra - Bước 4)
+			//Khởi tạo cho mũi tên xoay dựa trên trục quay
 			arrow.GetComponent<rotateArrow>().setBow(this.gameObject);
 
 			//Bởi vì mủi tên đc tạo bắt đầu sẽ ko đc shoot cho đến khi những hành động đầu tiên đc thực thi
@@ -357,7 +357,7 @@ void resetGame()
 				arrow.AddComponent< Rigidbody > ();
 				//Mũi tên bắn từ trục của trình quả lý
 				arrow.transform.parent = gameManager.transform;
-				//Bắn mũi tên dựa trên vị trí (?) (-Xtra - Bước 3)
+				//Bắn mũi tên dựa trên vị trí (?)
 				arrow.GetComponent< Rigidbody > ().AddForce (Quaternion.Euler (new Vector3 (transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z)) * new Vector3 (25 * length, 0, 0), ForceMode.VelocityChange);
 			}
 			//Mũi tên ko còn đc prepare
@@ -367,11 +367,11 @@ void resetGame()
 			stringPullout = stringRestPosition;
 
 
-			//Gọi đến camMovement để reset lại vị trí cam (- Xtra - Bước 17)
+			//Gọi đến camMovement để reset lại vị trí cam
 			Camera.main.GetComponent<camMovement>().resetCamera();
 			
 
-			//Reset lại vị trí cung và đặt vị trí mũi tên (- Xtra - Bước 19)
+			//Reset lại vị trí cung và đặt vị trí mũi tên
 			Camera.main.GetComponent<camMovement>().setArrow(arrow);
 			
 			

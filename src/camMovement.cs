@@ -15,7 +15,7 @@ public class camMovement : MonoBehaviour {
 		arrow = null;
 	}
 	
-	//Hàm set lại giá trị cho mũi tên (-Xtra - Build 19)
+	//Hàm set lại giá trị cho mũi tên
 	public void setArrow (GameObject _arrow )
 	{
 		// The camera follows this arrow until setArrow is called again. resetCamera does not clear
@@ -24,7 +24,7 @@ public class camMovement : MonoBehaviour {
 	}
 	
 
-	//Hàm reset lại vị trí của cung tên (- Xtra - Bước 16)
+	//Hàm reset lại vị trí của cung tên
 	public void resetCamera ()
 	{
 		//đặt lại vị trí của cung tên
