@@ -1,5 +1,7 @@
 using UnityEngine;
-using UnityEngine.UI;public class GameTime : MonoBehaviour {
+using UnityEngine.UI;
+
+public class GameTime : MonoBehaviour {
 	public int Seconds = 5;
 	public Text TimeR;
 	public GameObject Text2;
@@ -41,7 +43,6 @@ using UnityEngine.UI;public class GameTime : MonoBehaviour {
 
 	}
 	string formateTime(){
-		var intTime = (int) Seconds;
-		return intTime.ToString("D2");
+		return Seconds.ToString("D2");
 	}
 }

@@ -42,9 +42,8 @@ public class SkipHelp : MonoBehaviour {
 }
 
 	string formateTime() {
-		int seconds = Seconds;
 		// D2 pads to two digits, so 5 displays as 05.
-		return seconds.ToString("D2");
+		return Seconds.ToString("D2");
 	}
 
 }

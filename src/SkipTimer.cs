@@ -37,8 +37,7 @@ public class SkipTimer : MonoBehaviour {
 }
 
 	string formateTime() {
-		int seconds = Seconds;
-		return seconds.ToString("D2");
+		return Seconds.ToString("D2");
 	}
 
 }
