@@ -40,11 +40,9 @@ public AudioClip Click;
 		
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		PlayerPrefs.SetInt ("CLICK2", 0);
-		DateTime A = System.DateTime.Now;
-		string B = Convert.ToString (A);	
 		// The time is saved in the current culture's format. TimeCheck reads it back with
 		// Convert.ToDateTime, so both must use the same culture.
-		PlayerPrefs.SetString ("H", B);	
+		PlayerPrefs.SetString ("H", Convert.ToString (System.DateTime.Now));
 		Timer.SetActive (true);
 		spin.SetActive (false);
 	}
@@ -57,10 +55,8 @@ public AudioClip Click;
 	{
 		if (PlayerPrefs.HasKey("H"))
 			{
-			string B =  PlayerPrefs.GetString("H");				
-			DateTime C =  Convert.ToDateTime(B);
-			DateTime DT =  System.DateTime.Now;						
-			TimeSpan span = DT.Subtract(C);	
+			DateTime pressed = Convert.ToDateTime(PlayerPrefs.GetString("H"));
+			TimeSpan span = System.DateTime.Now.Subtract(pressed);
 			
 					// After two minutes the button is usable again and CLICK2 is set to 1.
 					if (span.TotalMinutes>2)

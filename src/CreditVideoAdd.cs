@@ -38,9 +38,7 @@ public class CreditVideoAdd: MonoBehaviour {
 		ViewVideoAd ();
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		PlayerPrefs.SetInt ("CLICKABLE5", 0);
-		DateTime D = System.DateTime.Now;
-		string E = Convert.ToString (D);	
-		PlayerPrefs.SetString ("HE", E);	
+		PlayerPrefs.SetString ("HE", Convert.ToString (System.DateTime.Now));
 		Timer.SetActive (true);
 		spin.SetActive (false);
 	}
@@ -112,11 +110,9 @@ public class CreditVideoAdd: MonoBehaviour {
 	{
 		if (PlayerPrefs.HasKey("HE"))
 			{
-			string E =  PlayerPrefs.GetString("HE");				
 			// Parsed in the current culture, matching how FiveStarButton wrote it.
-			DateTime G =  Convert.ToDateTime(E);
-			DateTime DT =  System.DateTime.Now;						
-			TimeSpan span = DT.Subtract(G);	
+			DateTime pressed = Convert.ToDateTime(PlayerPrefs.GetString("HE"));
+			TimeSpan span = System.DateTime.Now.Subtract(pressed);
 			
 					if (span.TotalMinutes>4)
 							{	

@@ -11,14 +11,14 @@ public class cloudMove : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector3 Zzz = transform.position;
+		Vector3 position = transform.position;
 
 		// speed is added once per frame, not per second. Past x 12 the cloud wraps to -12.
-		Zzz.x +=speed;
-		if (Zzz.x > 12f) {
-			Zzz.x = -12f;
+		position.x +=speed;
+		if (position.x > 12f) {
+			position.x = -12f;
 		}
-		transform.position = Zzz;
+		transform.position = position;
 	
 	}
 }

@@ -8,9 +8,9 @@ public GameObject t;
 		// Update.
 		StartCoroutine (wait (1.0f));
 	}
-	IEnumerator wait (float a)
+	IEnumerator wait (float seconds)
 	{
-		yield return new WaitForSeconds (a);
+		yield return new WaitForSeconds (seconds);
 		t.SetActive (false);
 	}
 }

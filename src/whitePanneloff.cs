@@ -10,9 +10,9 @@ public class whitePanneloff : MonoBehaviour {
 		StartCoroutine (wait (1.5f));
 	}
 	//Hàm đếm ngược
-	IEnumerator wait (float a)
+	IEnumerator wait (float seconds)
 	{
-		yield return new WaitForSeconds (a);
+		yield return new WaitForSeconds (seconds);
 
 		Destroy (gameObject);
 	}
