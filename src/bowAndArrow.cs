@@ -159,7 +159,7 @@ void resetGame()
 			//Gán điểm bắt đầu
 			bowStringPosition.Add (new Vector3 (-0.44f, 1.43f, 2.0f));
 			//Gán điểm tĩnh,đc gọi là điểm tĩnh
-			bowStringPosition.Add (new Vector3 (-0.44f, -0.06f, 2.0f));
+			bowStringPosition.Add (stringRestPosition);
 			//Gán điểm kết thúc
 			bowStringPosition.Add (new Vector3 (-0.43f, -1.32f, 2.0f));
 			
