@@ -377,21 +377,27 @@ public class ShopCode : MonoBehaviour {
 	/// </summary>
 	public void Agree2(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
-		PlayerPrefs.SetInt("PUR", PlayerPrefs.GetInt("PUR") - 50);
+		var s = PlayerPrefs.GetInt("PUR");
+		s = s - 50;
+		PlayerPrefs.SetInt("PUR", s);
 		PlayerPrefs.SetInt("P1", 1);
 		Purchase2Pannel.SetActive(false);
 		}
 	
 	public void Agree3(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
-		PlayerPrefs.SetInt("PUR", PlayerPrefs.GetInt("PUR") - 100);
+		var s = PlayerPrefs.GetInt("PUR");
+		s = s - 100;
+		PlayerPrefs.SetInt("PUR", s);
 		PlayerPrefs.SetInt("P2", 1);
 		Purchase3Pannel.SetActive(false);
 		}
 	
 	public void Agree4(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
-		PlayerPrefs.SetInt("PUR", PlayerPrefs.GetInt("PUR") - 150);
+		var s = PlayerPrefs.GetInt("PUR");
+		s = s - 150;
+		PlayerPrefs.SetInt("PUR", s);
 		PlayerPrefs.SetInt("P3", 1);
 		Purchase4Pannel.SetActive(false);
 		}
@@ -400,7 +406,9 @@ public class ShopCode : MonoBehaviour {
 	/// </summary>
 	public void Agree5(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
-		PlayerPrefs.SetInt("PUR", PlayerPrefs.GetInt("PUR") - 200);
+		var s = PlayerPrefs.GetInt("PUR");
+		s = s - 200;
+		PlayerPrefs.SetInt("PUR", s);
 		PlayerPrefs.SetInt("P4", 1);
 		Purchase5Pannel.SetActive(false);
 		}
